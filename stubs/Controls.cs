@@ -49,10 +49,9 @@ namespace Ramco.VW.RT.Web.Controls
 		{
 			foreach (string sView in m_views)
 			{
-				XmlElement eltValue = elt.OwnerDocument.CreateElement("v");
+				XmlElement eltValue = AppendElement(elt, "v");
 				eltValue.SetAttribute("n", sView);
 				eltValue.InnerText = Value(values, sView);
-				elt.AppendChild(eltValue);
 			}
 		}
 
@@ -64,7 +63,7 @@ namespace Ramco.VW.RT.Web.Controls
 		protected static string Value(Dictionary<string, string> values, string sViewName)
 		{
 			string sValue;
-			return values != null && values.TryGetValue(sViewName, out sValue) ? sValue : string.Empty;
+			return values.TryGetValue(sViewName, out sValue) ? sValue : string.Empty;
 		}
 
 		// Fills the row, option or entry at nInstance (from 1), adding entries up to it where needed.
