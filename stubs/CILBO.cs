@@ -36,7 +36,7 @@ namespace Ramco.VW.RT.Web.Core
 		public virtual ITabControl GetTabControl(string tabName)
 		{
 			ITabControl tab;
-			if (tabName == null || !m_tabs.TryGetValue(tabName, out tab))
+			if (!m_tabs.TryGetValue(tabName, out tab))
 				throw new Exception("Invalid TabName");
 			return tab;
 		}

@@ -74,9 +74,11 @@ namespace Ramco.VW.RT.Web.Controls
 			return instances[(int)nInstance - 1];
 		}
 
-		protected static IEnumerable<XmlElement> Values(XmlElement elt)
+		// Sets the values that elt holds, one <v n="view"> each.
+		protected void SetValues(XmlElement elt)
 		{
-			return elt.SelectNodes("v").Cast<XmlElement>();
+			foreach (XmlElement eltValue in elt.SelectNodes("v"))
+				SetControlValue(eltValue.GetAttribute("n"), eltValue.InnerText);
 		}
 	}
 
@@ -117,8 +119,7 @@ namespace Ramco.VW.RT.Web.Controls
 
 		public override void UpdateFromXML(XmlElement eltControl)
 		{
-			foreach (XmlElement eltValue in Values(eltControl))
-				SetControlValue(eltValue.GetAttribute("n"), eltValue.InnerText);
+			SetValues(eltControl);
 		}
 	}
 
@@ -172,10 +173,7 @@ namespace Ramco.VW.RT.Web.Controls
 		{
 			XmlElement eltSelected = eltControl.SelectSingleNode("s") as XmlElement;
 			if (eltSelected != null)
-			{
-				foreach (XmlElement eltValue in Values(eltSelected))
-					SetControlValue(eltValue.GetAttribute("n"), eltValue.InnerText);
-			}
+				SetValues(eltSelected);
 		}
 	}
 
@@ -277,7 +275,7 @@ namespace Ramco.VW.RT.Web.Controls
 			foreach (XmlElement eltRow in eltControl.SelectNodes("r"))
 			{
 				long nRow = long.Parse(eltRow.GetAttribute("n"));
-				foreach (XmlElement eltValue in Values(eltRow))
+				foreach (XmlElement eltValue in eltRow.SelectNodes("v"))
 					SetControlValue(eltValue.GetAttribute("n"), eltValue.InnerText, nRow);
 				if (eltRow.GetAttribute("s") == "1")
 					m_selectedRows.Add(nRow);

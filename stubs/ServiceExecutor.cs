@@ -55,13 +55,12 @@ namespace Ramco.VW.RT.Web.Core
 
 		public bool ExecuteService()
 		{
-			return Run() == null;
+			return Run();
 		}
 
 		public IAsyncResult BeginExecuteService(AsyncCallback cb, VWRequestState reqState)
 		{
-			Exception e = Run();
-			VWAsyncResult result = new VWAsyncResult(reqState, e == null ? new VWResponseState() : null, e);
+			VWAsyncResult result = new VWAsyncResult(reqState, Run() ? new VWResponseState() : null);
 			if (cb != null)
 				cb(result);
 			return result;
@@ -72,8 +71,8 @@ namespace Ramco.VW.RT.Web.Core
 			return ((VWAsyncResult)ar).ResponseState != null;
 		}
 
-		// Runs the service; a failure goes into the session's messages and is returned.
-		private Exception Run()
+		// Runs the service; a failure goes into the session's messages.
+		private bool Run()
 		{
 			try
 			{
@@ -102,12 +101,12 @@ namespace Ramco.VW.RT.Web.Core
 					else
 						back.ForEach(source => Control(source).SetControlValue(source.View, rows[0][source.DataItem]));
 				}
-				return null;
+				return true;
 			}
 			catch (Exception e)
 			{
 				m_sessionManager.GetMessageObject().AddMessage("SRV0001", e.Message, "ExecuteService(sServiceName = \"" + m_sService + "\")", string.Empty, "5");
-				return e;
+				return false;
 			}
 		}
 

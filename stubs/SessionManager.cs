@@ -55,12 +55,12 @@ namespace Ramco.VW.RT.Web.Core
 
 		public IAsyncResult SetAsyncException(Exception e)
 		{
-			return new VWAsyncResult(Request, null, e);
+			return new VWAsyncResult(Request, null);
 		}
 
 		public IAsyncResult SetAsyncCompleted(VWResponseState respState)
 		{
-			return new VWAsyncResult(Request, respState, null);
+			return new VWAsyncResult(Request, respState);
 		}
 	}
 
@@ -98,7 +98,8 @@ namespace Ramco.VW.RT.Web.Core
 	public class DataBroker : IDataBroker
 	{
 		private readonly SessionManager m_sessionManager;
-		private readonly List<string[]> m_linkValues = new List<string[]>();
+		// Each link value, as the call that hands it to its screen, under "activity/ilbo".
+		private readonly List<KeyValuePair<string, Action<IILBO>>> m_linkValues = new List<KeyValuePair<string, Action<IILBO>>>();
 
 		public DataBroker(SessionManager sessionManager)
 		{
@@ -108,17 +109,17 @@ namespace Ramco.VW.RT.Web.Core
 		// What the launching screen leaves for the screen sILBO of activity sActivity.
 		public void SetLinkValue(string sActivity, string sILBO, string sLinkID, string sDataItemName, long nInstance, string sValue)
 		{
-			m_linkValues.Add(new string[] { sActivity, sILBO, sLinkID, sDataItemName, nInstance.ToString(), sValue });
+			m_linkValues.Add(new KeyValuePair<string, Action<IILBO>>(sActivity + "/" + sILBO, ilbo => ilbo.SetDataItem(sLinkID, sDataItemName, nInstance, sValue)));
 		}
 
 		// Hands every link value left for the screen to its SetDataItem, on every call.
 		public void Transfer(TransferDirection direction, string sActivity, string sILBO)
 		{
 			IILBO ilbo = m_sessionManager.Activity.GetILBO(sILBO);
-			foreach (string[] link in m_linkValues)
+			foreach (KeyValuePair<string, Action<IILBO>> link in m_linkValues)
 			{
-				if (link[0] == sActivity && link[1] == sILBO)
-					ilbo.SetDataItem(link[2], link[3], long.Parse(link[4]), link[5]);
+				if (link.Key == sActivity + "/" + sILBO)
+					link.Value(ilbo);
 			}
 		}
 	}

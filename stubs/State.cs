@@ -31,16 +31,14 @@ namespace Ramco.VW.RT.AsyncResult
 	// Always completed: the stand-in runs every step synchronously. No response state means the step failed.
 	public class VWAsyncResult : IAsyncResult
 	{
-		public VWAsyncResult(object asyncState, VWResponseState responseState, Exception exception)
+		public VWAsyncResult(object asyncState, VWResponseState responseState)
 		{
 			AsyncState = asyncState;
 			ResponseState = responseState;
-			Exception = exception;
 		}
 
 		public object AsyncState { get; private set; }
 		public VWResponseState ResponseState { get; private set; }
-		public Exception Exception { get; private set; }
 		public bool IsCompleted { get { return true; } }
 		public bool CompletedSynchronously { get { return true; } }
 		public WaitHandle AsyncWaitHandle { get { return new ManualResetEvent(true); } }
