@@ -2236,6 +2236,10 @@ namespace orgstcredphp
                 dataBroker = vwSessionManager.GetDataBroker();
 
 				bReturn = ExecuteService("egsmaineesrinit");
+				if (bReturn == false)
+				{
+					return bReturn;
+				}
 
 			    dataBroker.Transfer(TransferDirection.In, "orgstcredphp", "orgstdphpothlpdphr");
 			    if (iEDKEIExists)
@@ -3029,6 +3033,7 @@ namespace orgstcredphp
                         }                      
                         catch(Exception)
                         {   
+                            throw;
                         }
                     }
                     else
