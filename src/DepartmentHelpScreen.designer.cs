@@ -2089,7 +2089,6 @@ namespace orgstcredphp
 		    try
 			{
                 bool bExecutionStatus = false;
-		        #region 7
                 ISessionManager sessionManager = (ISessionManager)(System.Web.HttpContext.Current.Session["SessionManager"]);
                 IDataBroker dataBroker = sessionManager.GetDataBroker();
                 IScreenObjectLauncher screenLauncher = sessionManager.GetScreenObjectLauncher();
@@ -2114,7 +2113,6 @@ namespace orgstcredphp
                     return base.PerformTask(sControlID, sEventName, sEventDetails, out sTargetURL);
                 }
 
-		        #endregion
 			}
 			catch(Exception e)
 			{
