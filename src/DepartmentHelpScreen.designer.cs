@@ -2570,13 +2570,13 @@ namespace orgstcredphp
                 if (sServiceName.ToLower() == "egsmaineesrinit")
                 {
 					vwServiceExecutor.SetExecutionContext("hrmsorgst","egsmaineesrinit","orgstcredphp","orgstdphpothlpdphr");
-					vwServiceExecutor.SetSegmentContext("hrdeptcbseg","1",bool.Parse("True"),FlowAttribute.In,bool.Parse("True"));
+					vwServiceExecutor.SetSegmentContext("hrdeptcbseg","1",true,FlowAttribute.In,true);
 					vwServiceExecutor.SetServiceDataSource("hrdepttype",FlowAttribute.In,"orgstdphpothlpdphr","cmbhrdepttype","cmbhrdepttype",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdepttype_hdr_hdnvw",FlowAttribute.In,"orgstdphpothlpdphr","cmbhrdepttype","hhrdepttype_hdr_hdnvw",string.Empty);
-					vwServiceExecutor.SetSegmentContext("hremplcbseg","1",bool.Parse("True"),FlowAttribute.In,bool.Parse("True"));
+					vwServiceExecutor.SetSegmentContext("hremplcbseg","1",true,FlowAttribute.In,true);
 					vwServiceExecutor.SetServiceDataSource("hremploymentunit",FlowAttribute.In,"orgstdphpothlpdphr","cmbhremploymentunit","cmbhremploymentunit",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hremploymnt_hdnvw",FlowAttribute.In,"orgstdphpothlpdphr","cmbhremploymentunit","hhremploymnt_hdnvw",string.Empty);
-					vwServiceExecutor.SetSegmentContext("hrouseg","2",bool.Parse("False"),FlowAttribute.None,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("hrouseg","2",false,FlowAttribute.None,false);
 					vwServiceExecutor.SetServiceDataSource("hrouid",FlowAttribute.None,"orgstdphpothlpdphr","hdnorguntcd","hdnorguntcd",string.Empty);
 					if (iEDKEIExists)
 					{
@@ -2591,7 +2591,7 @@ namespace orgstcredphp
                 if (sServiceName.ToLower() == "hroshde_svfet")
                 {
 					vwServiceExecutor.SetExecutionContext("hrmsorgst","hroshde_svfet","orgstcredphp","orgstdphpothlpdphr");
-					vwServiceExecutor.SetSegmentContext("hseg","2",bool.Parse("False"),FlowAttribute.XOut,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("hseg","2",false,FlowAttribute.XOut,false);
 					vwServiceExecutor.SetServiceDataSource("hrdateformat",FlowAttribute.XOut,"orgstdphpothlpdphr","cilbodateformat","cilbodateformat",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptcode",FlowAttribute.XOut,"orgstdphpothlpdphr","cilbodepartmentcode","cilbodepartmentcode",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptshdesc",FlowAttribute.XOut,"orgstdphpothlpdphr","cilbodepartmentdescription","cilbodepartmentdescription",string.Empty);
@@ -2618,7 +2618,7 @@ namespace orgstcredphp
                 if (sServiceName.ToLower() == "hroshde_svsave")
                 {
 					vwServiceExecutor.SetExecutionContext("hrmsorgst","hroshde_svsave","orgstcredphp","orgstdphpothlpdphr");
-					vwServiceExecutor.SetSegmentContext("hseg","2",bool.Parse("False"),FlowAttribute.XOut,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("hseg","2",false,FlowAttribute.XOut,false);
 					vwServiceExecutor.SetServiceDataSource("hrdateformat",FlowAttribute.None,"orgstdphpothlpdphr","cilbodateformat","cilbodateformat",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptcode",FlowAttribute.None,"orgstdphpothlpdphr","cilbodepartmentcode","cilbodepartmentcode",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptshdesc",FlowAttribute.None,"orgstdphpothlpdphr","cilbodepartmentdescription","cilbodepartmentdescription",string.Empty);
@@ -2632,7 +2632,7 @@ namespace orgstcredphp
 					vwServiceExecutor.SetServiceDataSource("hrouid",FlowAttribute.XOut,"orgstdphpothlpdphr","hdnorguntcd","hdnorguntcd",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrsearchcriteria",FlowAttribute.XOut,"orgstdphpothlpdphr","hdnsearchcriteria","hdnsearchcriteria",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrtimestamp",FlowAttribute.XOut,"orgstdphpothlpdphr","hdntimestamp","hdntimestamp",string.Empty);
-					vwServiceExecutor.SetSegmentContext("mseg","2",bool.Parse("True"),FlowAttribute.In,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("mseg","2",true,FlowAttribute.In,false);
 					vwServiceExecutor.SetServiceDataSource("hrcostcentercd2",FlowAttribute.In,"orgstdphpothlpdphr","mldepartmentdetails","4",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrcostcenterdescription2",FlowAttribute.In,"orgstdphpothlpdphr","mldepartmentdetails","5",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdept_type",FlowAttribute.In,"orgstdphpothlpdphr","mldepartmentdetails","9",string.Empty);
@@ -2675,13 +2675,13 @@ namespace orgstcredphp
 				if (((VWMsgRequest)reqState).ServiceName == "egsmaineesrinit")
 				{
 					vwServiceExecutor.SetExecutionContext("hrmsorgst","egsmaineesrinit","orgstcredphp","orgstdphpothlpdphr");
-					vwServiceExecutor.SetSegmentContext("hrdeptcbseg","1",bool.Parse("True"),FlowAttribute.In,bool.Parse("True"));
+					vwServiceExecutor.SetSegmentContext("hrdeptcbseg","1",true,FlowAttribute.In,true);
 					vwServiceExecutor.SetServiceDataSource("hrdepttype",FlowAttribute.In,"orgstdphpothlpdphr","cmbhrdepttype","cmbhrdepttype",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdepttype_hdr_hdnvw",FlowAttribute.In,"orgstdphpothlpdphr","cmbhrdepttype","hhrdepttype_hdr_hdnvw",string.Empty);
-					vwServiceExecutor.SetSegmentContext("hremplcbseg","1",bool.Parse("True"),FlowAttribute.In,bool.Parse("True"));
+					vwServiceExecutor.SetSegmentContext("hremplcbseg","1",true,FlowAttribute.In,true);
 					vwServiceExecutor.SetServiceDataSource("hremploymentunit",FlowAttribute.In,"orgstdphpothlpdphr","cmbhremploymentunit","cmbhremploymentunit",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hremploymnt_hdnvw",FlowAttribute.In,"orgstdphpothlpdphr","cmbhremploymentunit","hhremploymnt_hdnvw",string.Empty);
-					vwServiceExecutor.SetSegmentContext("hrouseg","2",bool.Parse("False"),FlowAttribute.None,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("hrouseg","2",false,FlowAttribute.None,false);
 					vwServiceExecutor.SetServiceDataSource("hrouid",FlowAttribute.None,"orgstdphpothlpdphr","hdnorguntcd","hdnorguntcd",string.Empty);
 
 					if (iEDKEIExists)
@@ -2697,7 +2697,7 @@ namespace orgstcredphp
 				if (((VWMsgRequest)reqState).ServiceName == "hroshde_svfet")
 				{
 					vwServiceExecutor.SetExecutionContext("hrmsorgst","hroshde_svfet","orgstcredphp","orgstdphpothlpdphr");
-					vwServiceExecutor.SetSegmentContext("hseg","2",bool.Parse("False"),FlowAttribute.XOut,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("hseg","2",false,FlowAttribute.XOut,false);
 					vwServiceExecutor.SetServiceDataSource("hrdateformat",FlowAttribute.XOut,"orgstdphpothlpdphr","cilbodateformat","cilbodateformat",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptcode",FlowAttribute.XOut,"orgstdphpothlpdphr","cilbodepartmentcode","cilbodepartmentcode",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptshdesc",FlowAttribute.XOut,"orgstdphpothlpdphr","cilbodepartmentdescription","cilbodepartmentdescription",string.Empty);
@@ -2725,7 +2725,7 @@ namespace orgstcredphp
 				if (((VWMsgRequest)reqState).ServiceName == "hroshde_svsave")
 				{
 					vwServiceExecutor.SetExecutionContext("hrmsorgst","hroshde_svsave","orgstcredphp","orgstdphpothlpdphr");
-					vwServiceExecutor.SetSegmentContext("hseg","2",bool.Parse("False"),FlowAttribute.XOut,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("hseg","2",false,FlowAttribute.XOut,false);
 					vwServiceExecutor.SetServiceDataSource("hrdateformat",FlowAttribute.None,"orgstdphpothlpdphr","cilbodateformat","cilbodateformat",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptcode",FlowAttribute.None,"orgstdphpothlpdphr","cilbodepartmentcode","cilbodepartmentcode",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdeptshdesc",FlowAttribute.None,"orgstdphpothlpdphr","cilbodepartmentdescription","cilbodepartmentdescription",string.Empty);
@@ -2739,7 +2739,7 @@ namespace orgstcredphp
 					vwServiceExecutor.SetServiceDataSource("hrouid",FlowAttribute.XOut,"orgstdphpothlpdphr","hdnorguntcd","hdnorguntcd",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrsearchcriteria",FlowAttribute.XOut,"orgstdphpothlpdphr","hdnsearchcriteria","hdnsearchcriteria",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrtimestamp",FlowAttribute.XOut,"orgstdphpothlpdphr","hdntimestamp","hdntimestamp",string.Empty);
-					vwServiceExecutor.SetSegmentContext("mseg","2",bool.Parse("True"),FlowAttribute.In,bool.Parse("False"));
+					vwServiceExecutor.SetSegmentContext("mseg","2",true,FlowAttribute.In,false);
 					vwServiceExecutor.SetServiceDataSource("hrcostcentercd2",FlowAttribute.In,"orgstdphpothlpdphr","mldepartmentdetails","4",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrcostcenterdescription2",FlowAttribute.In,"orgstdphpothlpdphr","mldepartmentdetails","5",string.Empty);
 					vwServiceExecutor.SetServiceDataSource("hrdept_type",FlowAttribute.In,"orgstdphpothlpdphr","mldepartmentdetails","9",string.Empty);
@@ -2979,13 +2979,13 @@ namespace orgstcredphp
                                 (GetContextValue("ICT_PARENTILBO") != null) && 
                                 (sessionContext.GetContextValue("ICT_HELPTASK_TYPE")) == null)
                         {
-                            SetContextValue("ICT_HELPTASK_TYPE", (string)sessionContext.GetContextValue("SCT_LASTTASK_TYPE"));
+                            SetContextValue("ICT_HELPTASK_TYPE", sessionContext.GetContextValue("SCT_LASTTASK_TYPE"));
                         }
 
                         if ((string)GetContextValue("ICT_HELPTASK_TYPE") == "HELP")
                         {
                             eltIntegratedControlInfo.SetAttribute("ttype", "HELP");
-                            sessionContext.SetContextValue("SCT_LASTTASK_TYPE", (string)string.Empty);
+                            sessionContext.SetContextValue("SCT_LASTTASK_TYPE", string.Empty);
                         }
                         else
                         {

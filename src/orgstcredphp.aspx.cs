@@ -230,7 +230,7 @@ namespace orgstcredphp
 			{
 				ISessionManager oSymRTSessionManager = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 				IMessage hsMessages = oSymRTSessionManager.GetMessageObject();
-				hsMessages.AddMessage(sErrNumber,sErrMessage,sMethod,(string)String.Empty,"5");
+				hsMessages.AddMessage(sErrNumber,sErrMessage,sMethod,String.Empty,"5");
 			}
 			catch (Exception){}
 		}
