@@ -2174,7 +2174,6 @@ namespace orgstcredphp
 				IMessage messageObject = sessionManager.GetMessageObject();
 				IReportManager reportManager = sessionManager.GetReportManager();
 				IContext sessionContext = sessionManager.GetContextObject();  
-				VWResponseState respState = arPerformTask.ResponseState;
 
 				switch (reqState.TaskName)
 				{
@@ -2414,8 +2413,6 @@ namespace orgstcredphp
 		#region Screen Persistence - GetTaskData
 		public override void GetTaskData(string sTabName, string sTaskName, XmlNode nodeScreenInfo)
 		{
-			string sMetaScreenID=string.Empty;
-			XmlDocument xmlDom = new XmlDocument();
 			try
 			{
                 if (string.CompareOrdinal(GetContextValue("ICT_INLINE_TAB") as string, "1") == 0)
@@ -2494,8 +2491,6 @@ namespace orgstcredphp
 
 		private void ObsoleteGetTaskData(string sTabName, string sTaskName, XmlNode nodeScreenInfo)
 		{
-			string sMetaScreenID=string.Empty;
-			XmlDocument xmlDom = new XmlDocument();
 			try
 			{
 
@@ -3002,7 +2997,6 @@ namespace orgstcredphp
                 else
                 {
                     eltIntegratedControlInfo = xmlDocument.SelectSingleNode("trpi/scri/ii") as XmlElement;
-                    xmlDocument.SelectSingleNode("trpi/scri/ci");
 
                 }
 
