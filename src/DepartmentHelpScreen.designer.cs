@@ -343,7 +343,7 @@ namespace orgstcredphp
 		{
 			string strReturn = string.Empty;  
 			bool bSend = false;
-            long nRows;
+            long nRow;
 			try
 			{
 				switch (sLinkID)
@@ -359,8 +359,8 @@ namespace orgstcredphp
 						}
 						if (sDataItemName == "hrdept_type")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("9",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("9",nRow);
 							break;
 						}
 						if (sDataItemName == "hremploymnt_hdnvw")
@@ -370,32 +370,32 @@ namespace orgstcredphp
 						}
 						if (sDataItemName == "mlcostcentercode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("4",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("4",nRow);
 							break;
 						}
 						if (sDataItemName == "mlcostcenterdesc")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("5",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("5",nRow);
 							break;
 						}
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						if (sDataItemName == "mldeptdesc")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 							break;
 						}
 						if (sDataItemName == "mldeptlongdesc")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("3",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("3",nRow);
 							break;
 						}
 						strReturn = string.Empty;
@@ -414,8 +414,8 @@ namespace orgstcredphp
 					case "336338":
 						if (sDataItemName == "hrdeptcode1")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -431,16 +431,16 @@ namespace orgstcredphp
 					case "336354":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptlongdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -449,8 +449,8 @@ namespace orgstcredphp
 					case "336367":
 						if (sDataItemName == "mldeptlongdesc")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 							break;
 						}
 						else
@@ -461,16 +461,16 @@ namespace orgstcredphp
 					case "336369":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -479,8 +479,8 @@ namespace orgstcredphp
 					case "336465":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -491,8 +491,8 @@ namespace orgstcredphp
 					case "336466":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -503,8 +503,8 @@ namespace orgstcredphp
 					case "336467":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -515,16 +515,16 @@ namespace orgstcredphp
 					case "336468":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptlongdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -533,16 +533,16 @@ namespace orgstcredphp
 					case "336469":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptlongdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -551,16 +551,16 @@ namespace orgstcredphp
 					case "336470":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptlongdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -569,8 +569,8 @@ namespace orgstcredphp
 					case "336471":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -581,16 +581,16 @@ namespace orgstcredphp
 					case "336472":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptlongdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -599,8 +599,8 @@ namespace orgstcredphp
 					case "336473":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -611,16 +611,16 @@ namespace orgstcredphp
 					case "336474":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptlongdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -629,16 +629,16 @@ namespace orgstcredphp
 					case "336475":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -647,16 +647,16 @@ namespace orgstcredphp
 					case "336476":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -665,16 +665,16 @@ namespace orgstcredphp
 					case "336477":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -683,16 +683,16 @@ namespace orgstcredphp
 					case "336478":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -701,8 +701,8 @@ namespace orgstcredphp
 					case "336479":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -713,8 +713,8 @@ namespace orgstcredphp
 					case "336480":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
@@ -725,16 +725,16 @@ namespace orgstcredphp
 					case "336481":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptlongdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("3", nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -743,16 +743,16 @@ namespace orgstcredphp
 					case "336482":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -761,16 +761,16 @@ namespace orgstcredphp
 					case "336514":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -779,32 +779,32 @@ namespace orgstcredphp
 					case "336557":
 						if (sDataItemName == "hrdeptcode1")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "hrdeptshdesc1")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2", nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2", nRow);
 								break;
 							}
 							else
 							{
 								if (sDataItemName == "mldeptcode")
 								{
-                                    nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                    strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                    nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                    strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 									break;
 								}
 								else
 								{
 									if (sDataItemName == "mldeptdesc")
 									{
-                                        nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                        strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                        nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                        strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 										break;
 									}
 									strReturn = string.Empty;
@@ -815,16 +815,16 @@ namespace orgstcredphp
 					case "336558":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -833,16 +833,16 @@ namespace orgstcredphp
 					case "336559":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -851,16 +851,16 @@ namespace orgstcredphp
 					case "336560":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -869,16 +869,16 @@ namespace orgstcredphp
 					case "336561":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -887,16 +887,16 @@ namespace orgstcredphp
 					case "336562":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -905,16 +905,16 @@ namespace orgstcredphp
 					case "336563":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -923,16 +923,16 @@ namespace orgstcredphp
 					case "336564":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -941,16 +941,16 @@ namespace orgstcredphp
 					case "336565":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -959,16 +959,16 @@ namespace orgstcredphp
 					case "336581":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("mldepartmentdetails",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -977,16 +977,16 @@ namespace orgstcredphp
 					case "336582":
 						if (sDataItemName == "mldeptcode")
 						{
-                            nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRows);
+                            nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                            strReturn = m_conmldepartmentdetails.GetControlValue("1",nRow);
 							break;
 						}
 						else
 						{
 							if (sDataItemName == "mldeptdesc")
 							{
-                                nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRows);
+                                nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                strReturn = m_conmldepartmentdetails.GetControlValue("2",nRow);
 								break;
 							}
 							strReturn = string.Empty;
@@ -1016,8 +1016,8 @@ namespace orgstcredphp
 								{
 									if (sDataItemName == "hrdeptshdesc1")
 									{
-                                        nRows = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
-                                        strReturn = m_conmldepartmentdetails.GetControlValue("2", nRows);
+                                        nRow = m_conmldepartmentdetails.GetNthSelectedRow(nInstance);
+                                        strReturn = m_conmldepartmentdetails.GetControlValue("2", nRow);
 										break;
 									}
 									else
